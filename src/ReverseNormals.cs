@@ -1,0 +1,30 @@
+using UnityEngine;
+ 
+/// <summary>
+/// Flips the mesh inside out so faces render from within, as for a sphere seen from inside.
+/// </summary>
+[RequireComponent(typeof(MeshFilter))]
+public class ReverseNormals : MonoBehaviour {
+	void Start () {
+		MeshFilter filter = GetComponent(typeof(MeshFilter)) as MeshFilter;
+		if (filter != null) {
+			Mesh mesh = filter.mesh;
+			Vector3[] normals = mesh.normals;
+			for (int i=0;i<normals.Length;i++)
+				normals[i] = -normals[i];
+			mesh.normals = normals;
+			
+			for (int m=0;m<mesh.subMeshCount;m++) {
+				int[] triangles = mesh.GetTriangles(m);
+				for (int i=0;i<triangles.Length;i+=3) {
+					// Swapping the first two indices of each triangle reverses winding and so
+					// which side is culled.
+					int temp = triangles[i + 0];
+					triangles[i + 0] = triangles[i + 1];
+					triangles[i + 1] = temp;
+				}
+				mesh.SetTriangles(triangles, m);
+			}
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class rotate : MonoBehaviour {
+
+	private float baseAngle = 0f;
+	
+	void OnMouseDown() {
+		Vector3 screenPos = Camera.main.WorldToScreenPoint (transform.position); 
+		screenPos = Input.mousePosition - screenPos;
+		//set angle and let it go
+		baseAngle = Mathf.Atan2(screenPos.y, screenPos.x) * Mathf.Rad2Deg;
+		
+		// Removes the object's current facing from the grab angle, giving the offset between them.
+		baseAngle -= Mathf.Atan2(transform.right.y, transform.right.x) * Mathf.Rad2Deg;
+	}
+
+	void OnMouseDrag() {
+		Vector3 screenPos = Camera.main.WorldToScreenPoint (transform.position);
+		screenPos = Input.mousePosition - screenPos;
+		float curAngle = Mathf.Atan2(screenPos.y, screenPos.x) * Mathf.Rad2Deg;
+		// Points the object straight at the pointer; baseAngle is not applied here.
+		transform.rotation = Quaternion.AngleAxis(curAngle, Vector3.forward);
+	}
+
+
+}
