@@ -43,13 +43,12 @@ public class UI_Select : MonoBehaviour {
 
 	public void UI_m_d(int UI_sel){
 
-		// Inside this branch UI_sel is 0, so the check for 3 never passes.
 		if (UI_sel == 0){
 			if(switchB == 1){dual = false;}
 			if(switchB == 2){dual = true;}
-			if(UI_sel == 3 ){scene_set_ui = "on";
-			refreshScene();
-			}
+		}
+		if(UI_sel == 3 ){scene_set_ui = "on";
+		refreshScene();
 		}
 		
 		if (UI_sel == 4){

@@ -62,6 +62,7 @@ public class changeSceneManager : MonoBehaviour {
 		currentScene = sceneInt;
 	}
 	public static void CallScene(int scene){
+		sceneInt = scene;
 	}
 
 

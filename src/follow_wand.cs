@@ -21,9 +21,7 @@ public class follow_wand : MonoBehaviour {
 	void Update () {
 		 wayPointPos = new Vector3(wayPoint.transform.position.x, wayPoint.transform.position.y, wayPoint.transform.position.z);
 					transform.position = Vector3.MoveTowards (transform.position, wayPointPos, speed * Time.deltaTime);
-					// Passes the raw quaternion x, y and z, each between -1 and 1, as Euler
-					// degrees, so the copied angles stay within one degree.
-					transform.rotation = Quaternion.Euler (wayPoint.transform.rotation.x, wayPoint.transform.rotation.y, wayPoint.transform.rotation.z);
+					transform.rotation = Quaternion.Euler (wayPoint.transform.eulerAngles.x, wayPoint.transform.eulerAngles.y, wayPoint.transform.eulerAngles.z);
 	
 	}
 }

@@ -181,11 +181,9 @@ public class instruct_UI : MonoBehaviour {
 		case 29:// DIALOG
 
 			break;
-		// Calling an iterator method without StartCoroutine runs none of its body, so no load
-		// happens here.
 		case 30:// DIALOG
 
-			loadMain();
+			StartCoroutine(loadMain());
 
 			break;
 

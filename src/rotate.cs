@@ -18,8 +18,8 @@ public class rotate : MonoBehaviour {
 		Vector3 screenPos = Camera.main.WorldToScreenPoint (transform.position);
 		screenPos = Input.mousePosition - screenPos;
 		float curAngle = Mathf.Atan2(screenPos.y, screenPos.x) * Mathf.Rad2Deg;
-		// Points the object straight at the pointer; baseAngle is not applied here.
-		transform.rotation = Quaternion.AngleAxis(curAngle, Vector3.forward);
+		// Turns with the pointer, keeping the offset taken when it was grabbed.
+		transform.rotation = Quaternion.AngleAxis(curAngle - baseAngle, Vector3.forward);
 	}
 
 

@@ -7,14 +7,12 @@ public class splash : MonoBehaviour {
 	public GameObject myTime;
 	// Use this for initialization
 	void Start () {
-	
+		StartCoroutine(timer(4));
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// Called every frame; the timer is never started, because no StartCoroutine is used.
 		myTime.SetActive (false);
-		timer(4);
 	}
 	IEnumerator timer(float t) {
 		yield return new WaitForSeconds(t);
