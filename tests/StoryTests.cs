@@ -61,4 +61,208 @@ public class StoryTests : Game {
 		Assert.Equal(0, SpaceTimeBubble.catcall);
 		Assert.False(SpaceTimeBubble.Statis);
 	}
+
+	static Transform[] Waypoints(string name, int count, Vector3 step) {
+		Transform[] points = new Transform[count];
+		for (int i = 0; i < count; i++) {
+			points[i] = Object(name + i).transform;
+			points[i].position = step * (i + 1);
+		}
+		return points;
+	}
+
+	static changeSceneManager Scenes() {
+		changeSceneManager scenes = Add<changeSceneManager>("sceneManager");
+		scenes.OutWaypArr = Waypoints("out", 17, V(0, 0, 1));
+		scenes.TunWaypArr = Waypoints("tunnel", 17, V(1, 0, 0));
+		return scenes;
+	}
+
+	[Fact]
+	public void SceneChangesSwapThePrefabAndTheWaypoints() {
+		changeSceneManager scenes = Scenes();
+		changeSceneManager.sceneInt = 1;
+		Engine.Frame(0.1f);
+		Assert.NotNull(GameObject.Find("OUTSTORY(Clone)"));
+		Assert.Same(scenes.OutWaypArr, followWayp.ConWArr);
+		Assert.Same(scenes.OutWaypArr[0], changeSceneManager.currentWaypoint);
+
+		Add<mileStone>("button").changeScen();
+		Engine.Frame(0.1f);
+		Assert.Null(GameObject.Find("OUTSTORY(Clone)"));
+		Assert.NotNull(GameObject.Find("A_TUNNEL(Clone)"));
+		Assert.Same(scenes.TunWaypArr, followWayp.ConWArr);
+		Assert.Same(scenes.TunWaypArr[0], changeSceneManager.currentWaypoint);
+
+		changeSceneManager.sceneInt = 9;
+		Engine.Frame(0.1f);
+		Assert.Contains("Scene 9 not available", Log());
+		Assert.NotNull(GameObject.Find("A_TUNNEL(Clone)"));
+		Assert.Same(scenes.TunWaypArr, followWayp.ConWArr);
+
+		scenes.LoadAR();
+		Run(1.1f, 0.1f);
+		Assert.Equal("1", Application.requestedLevel);
+	}
+
+	[Fact]
+	public void SceneHelpersResetProgress() {
+		SpaceTimeBubble.ccount = 4;
+		SpaceTimeBubble.stepMemory = 4;
+		Sync_HareCam.NextSceneTwo();
+		Assert.Equal(2, changeSceneManager.sceneInt);
+		Assert.Equal(2, SpaceTimeBubble.RouteB);
+		Assert.Equal(0, SpaceTimeBubble.ccount);
+		SpaceTimeBubble.stepMemory = 4;
+		Sync_HareCam.EndSceneTwo();
+		Assert.Equal(0, SpaceTimeBubble.stepMemory);
+		Assert.Equal(2, changeSceneManager.sceneInt);
+		Sync_HareCam.NextSceneOne();
+		Assert.Equal(1, changeSceneManager.sceneInt);
+		Assert.Equal(1, SpaceTimeBubble.RouteB);
+		Assert.Equal("prefabs/A_TUNNEL", SceneHelper.CombineResourcePath(SceneHelper.StoriesBasePath, "A_TUNNEL"));
+	}
+
+	[Fact]
+	public void BirdFliesAsFarAsProgressAllowsAndTheMirrorsFollow() {
+		changeSceneManager scenes = Scenes();
+		GameObject bird = Object("bird");
+		bird.AddComponent<followWayp>();
+		bird.AddComponent<TBird_Transform>();
+		Add<KFT>("KFT");
+		Add<carrot>("carrot");
+		King_Transform king = Add<King_Transform>("King");
+		bird_flight_behaviour.fBposY = 0.5f;
+		changeSceneManager.sceneInt = 1;
+		Run(1);
+		Near(scenes.OutWaypArr[0].position, bird.transform.position, 0.1f);
+		Run(1);
+		Near(scenes.OutWaypArr[0].position, bird.transform.position, 0.1f);
+		Assert.Same(scenes.OutWaypArr[0], changeSceneManager.currentWaypoint);
+		Assert.Equal(bird.transform.position, KFT.KFT_inf_pos);
+		Assert.Equal(bird.transform.position, carrot.carrot_inf_pos);
+		Near(bird.transform.position + V(0, 0.5f, 0), king.transform.position);
+
+		dHits.NotedHits(17);
+		Run(0.1f);
+		Assert.Equal(2, changeSceneManager.sceneInt);
+		Assert.Equal(9, followWayp.flightSpeed);
+		Assert.Equal(16, mileStone.destination);
+		// At 9 units a second a 30 fps step overshoots the 0.1 reach; a 60 fps step does not.
+		Run(1, 1f / 60);
+		Assert.Same(scenes.TunWaypArr, followWayp.ConWArr);
+		Assert.NotSame(scenes.TunWaypArr[0], changeSceneManager.currentWaypoint);
+	}
+
+	[Fact]
+	public void HotspotsSwitchTheRouteOnce() {
+		GameObject hotspot = Object("Hotspot2LB");
+		hotspot.AddComponent<SphereCollider>();
+		hotspot.AddComponent<JunctionHover>();
+		GameObject hare = Object("Hare2");
+		hare.AddComponent<SphereCollider>();
+		hare.transform.position = V(5, 0, 0);
+		hare2.H2delay = 1;
+		SpaceTimeBubble.ccount = 12;
+		Engine.Frame(0.1f);
+		Assert.Equal(1, SpaceTimeBubble.RouteB);
+
+		hare.transform.position = V(0.5f, 0, 0);
+		Engine.Frame(0.1f);
+		Assert.Equal(7, SpaceTimeBubble.RouteB);
+		Assert.False(SpaceTimeBubble.Statis);
+		Assert.Equal(0, SpaceTimeBubble.ccount);
+		Assert.Equal(0, hare2.H2delay);
+		Assert.Equal(19, hare2.TimeAhead);
+		Assert.False(hotspot.activeSelf);
+
+		SpaceTimeBubble.ccount = 3;
+		hare.transform.position = V(5, 0, 0);
+		Engine.Frame(0.1f);
+		hare.transform.position = V(0, 0, 0);
+		Engine.Frame(0.1f);
+		Assert.Equal(3, SpaceTimeBubble.ccount);
+	}
+
+	[Fact]
+	public void NumberedTargetsOpenSceneTwoAndTheCardIsSaved() {
+		GameObject eye = Object("eye");
+		eye.AddComponent<Camera>();
+		eye.AddComponent<Raycast>();
+		eye.transform.position = V(0, 0, -10);
+		Object("17").AddComponent<SphereCollider>();
+		changeSceneManager.sceneInt = 1;
+		Engine.Frame(0.1f);
+		Assert.Equal(17, dHits.hitD);
+		Assert.Equal(2, changeSceneManager.sceneInt);
+		Assert.Equal(9, followWayp.flightSpeed);
+
+		GameObject catcher = Object("catcher");
+		catcher.transform.position = V(0, 50, 0);
+		catcher.AddComponent<SphereCollider>();
+		catcher.AddComponent<RayObjectCAst>();
+		GameObject card = Object("13");
+		card.transform.position = V(0, 50, 0);
+		card.AddComponent<SphereCollider>();
+		Engine.Frame(0.1f);
+		Assert.Equal(13, dHits.hitD);
+		Assert.Equal(10, RayObjectCAst.warpInt);
+
+		card.name = "nakey lady card";
+		card.transform.position = V(0, 60, 0);
+		Engine.Frame(0.1f);
+		card.transform.position = V(0, 50, 0);
+		Engine.Frame(0.1f);
+		Engine.Reset();
+		Assert.Equal(1, PlayerPrefs.GetInt("QueenFound"));
+	}
+
+	[Fact]
+	public void CutscenesFollowCatcall() {
+		CutFlix cut = Wired<CutFlix>("cut");
+		killScript kill = Wired<killScript>("kill");
+		SpaceTimeBubble.catcall = 1;
+		Engine.Frame(0.1f);
+		Assert.True(cut.cutflickd.activeSelf && kill.Kilflickd.activeSelf);
+		Assert.False(cut.birdSwitch.activeSelf);
+		SpaceTimeBubble.catcall = 0;
+		Engine.Frame(0.1f);
+		Assert.True(cut.birdSwitch.activeSelf);
+		Assert.False(kill.Kilflickd.activeSelf);
+		SpaceTimeBubble.catcall = 4;
+		Engine.Frame(0.1f);
+		Assert.True(cut.cutflicks.activeSelf);
+		Assert.False(cut.birdSwitch.activeSelf);
+	}
+
+	[Fact]
+	public void FogFollowsSceneAndProgress() {
+		GameObject eye = Object("eye");
+		Camera own = eye.AddComponent<Camera>();
+		DynamicEnvironmentSetter fog = eye.AddComponent<DynamicEnvironmentSetter>();
+		fog.camera3 = Add<Camera>("camera3");
+		Engine.Frame(0.1f);
+		Assert.Equal(0.3f, RenderSettings.fogDensity);
+		Assert.Equal(12, fog.camera3.farClipPlane);
+
+		changeSceneManager.sceneInt = 1;
+		SpaceTimeBubble.ccount = 17;
+		Run(1, 0.1f);
+		Assert.Equal(100, fog.camera3.farClipPlane);
+		Assert.Equal(0.02f, RenderSettings.fogDensity, 4);
+		Assert.Equal(FogMode.Exponential, RenderSettings.fogMode);
+		fog.fogCall();
+		Assert.Equal(1.02f, RenderSettings.fogDensity, 4);
+
+		changeSceneManager.sceneInt = 2;
+		SpaceTimeBubble.ccount = 1;
+		Engine.Frame(0.1f);
+		Assert.Equal(13, own.farClipPlane);
+		Assert.Equal(0.4f, RenderSettings.fogDensity);
+		SpaceTimeBubble.ccount = 16;
+		SpaceTimeBubble.RouteB = 7;
+		Engine.Frame(0.1f);
+		Assert.Equal(18, fog.camera3.farClipPlane);
+		Assert.Equal(0.018f, RenderSettings.fogDensity, 4);
+	}
 }
