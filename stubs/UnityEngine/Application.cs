@@ -121,7 +121,8 @@ namespace UnityEngine {
 		}
 	}
 
-	// Writes to the player's log, Player.log in persistentDataPath, as the player does.
+	// Writes to the player's log, Player.log in persistentDataPath, begun anew each run as the
+	// player does.
 	public static class Debug {
 		static StreamWriter log;
 		static string logPath;
@@ -131,7 +132,7 @@ namespace UnityEngine {
 			if (path != logPath) {
 				if (log != null)
 					log.Dispose();
-				log = new StreamWriter(path, true) { AutoFlush = true };
+				log = new StreamWriter(path, false) { AutoFlush = true };
 				logPath = path;
 			}
 			log.WriteLine(message);
