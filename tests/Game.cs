@@ -42,6 +42,15 @@ public abstract class Game : IDisposable {
 		return new GameObject(name);
 	}
 
+	// The main camera, ten units in front of the origin, facing it.
+	protected static GameObject Eye() {
+		GameObject eye = Object("eye");
+		eye.tag = "MainCamera";
+		eye.AddComponent<Camera>();
+		eye.transform.position = new Vector3(0, 0, -10);
+		return eye;
+	}
+
 	protected static void Run(float seconds, float frame = 1f / 30) {
 		for (float t = 0; t < seconds - 1e-4f; t += frame)
 			Engine.Frame(frame);

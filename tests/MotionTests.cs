@@ -120,10 +120,7 @@ public class MotionTests : Game {
 
 	[Fact]
 	public void DraggingTurnsAnObjectFromWhereItWasGrabbed() {
-		GameObject eye = Object("eye");
-		eye.tag = "MainCamera";
-		eye.AddComponent<Camera>();
-		eye.transform.position = V(0, 0, -10);
+		Eye();
 		GameObject dial = Object("dial");
 		dial.AddComponent<SphereCollider>();
 		dial.AddComponent<rotate>();
@@ -140,20 +137,18 @@ public class MotionTests : Game {
 
 	[Fact]
 	public void TouchesReachObjectsAndFireProjectiles() {
-		GameObject eye = Object("eye");
-		eye.tag = "MainCamera";
-		eye.AddComponent<Camera>();
-		eye.transform.position = V(0, 0, -10);
-		eye.AddComponent<OnTouchDown>();
+		GameObject eye = Eye();
 		eye.AddComponent<InputController>();
 		GameObject exit = Object("exit");
 		exit.AddComponent<SphereCollider>();
 		exit.AddComponent<TouchObjectScript>();
+		exit.AddComponent<OnTouchDown>();
 		rotateController launcher = Add<rotateController>("launcher");
 		launcher.projectile = Object("projectile");
 		Vector2 centre = new Vector2(Screen.width / 2, Screen.height / 2);
 		Input.touches = new[] { new Touch(TouchPhase.Began, centre), new Touch(TouchPhase.Began, Vector2.zero) };
 		Engine.Frame(0.1f);
+		Assert.Contains("TOUCH onMouse", Log());
 		Assert.Contains("Touch Occured", Log());
 		Assert.Equal(2, Find("projectile(Clone)"));
 		Input.touches = new[] { new Touch(TouchPhase.Moved, centre) };

@@ -186,10 +186,7 @@ public class StoryTests : Game {
 
 	[Fact]
 	public void NumberedTargetsOpenSceneTwoAndTheCardIsSaved() {
-		GameObject eye = Object("eye");
-		eye.AddComponent<Camera>();
-		eye.AddComponent<Raycast>();
-		eye.transform.position = V(0, 0, -10);
+		Eye().AddComponent<Raycast>();
 		Object("17").AddComponent<SphereCollider>();
 		changeSceneManager.sceneInt = 1;
 		Engine.Frame(0.1f);

@@ -59,10 +59,6 @@ namespace UnityEngine {
 			if (obj != null)
 				obj.destroyed = true;
 		}
-
-		public override string ToString() {
-			return name + " (" + GetType().Name + ")";
-		}
 	}
 
 	public class GameObject : Object {
