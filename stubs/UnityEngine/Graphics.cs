@@ -5,7 +5,7 @@ using BigGustave;
 
 namespace UnityEngine {
 
-	public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
+	public enum TextureFormat { RGB24 = 3 }
 
 	public class Texture : Object {
 		public int width { get; protected set; }
@@ -79,10 +79,6 @@ namespace UnityEngine {
 				bytes = File.ReadAllBytes(path);
 		}
 
-		public bool isDone {
-			get { return true; }
-		}
-
 		public void LoadImageIntoTexture(Texture2D texture) {
 			texture.LoadPNG(bytes);
 		}
@@ -90,7 +86,6 @@ namespace UnityEngine {
 
 	public class Mesh : Object {
 		int[][] submeshes = { new int[0] };
-		public Vector3[] vertices = new Vector3[0];
 		public Vector3[] normals = new Vector3[0];
 
 		public int[] triangles {
@@ -100,11 +95,10 @@ namespace UnityEngine {
 
 		public int subMeshCount {
 			get { return submeshes.Length; }
-			set { System.Array.Resize(ref submeshes, value); }
 		}
 
 		public int[] GetTriangles(int submesh) {
-			return (int[])(submeshes[submesh] ?? new int[0]).Clone();
+			return (int[])submeshes[submesh].Clone();
 		}
 
 		public void SetTriangles(int[] triangles, int submesh) {

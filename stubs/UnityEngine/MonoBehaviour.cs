@@ -64,9 +64,5 @@ namespace UnityEngine {
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
 
 	// Scenes are engine content, so a level load is done as soon as it is asked for.
-	public class AsyncOperation : YieldInstruction {
-		public bool isDone {
-			get { return true; }
-		}
-	}
+	public class AsyncOperation : YieldInstruction { }
 }

@@ -72,8 +72,6 @@ namespace UnityEngine {
 			get { return this; }
 		}
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) : this(name, true) { }
 
 		internal GameObject(string name, bool enterScene) {
