@@ -131,8 +131,7 @@ public class AR_Button_State : MonoBehaviour
     }
 
 	/// <summary>
-	/// Leaves ptut and tutbanerone untouched, so a case that turns them on keeps them on across
-	/// later states.
+	/// Leaves ptut untouched, so a case that turns it on keeps it on across later states.
 	/// </summary>
 	void removeAllButtons()
 	{
@@ -171,6 +170,7 @@ public class AR_Button_State : MonoBehaviour
                 // frame on, whatever a state case sets it to.
                 togglNum = 12;
                 tutbanertwo.SetActive(false);
+                tutbanerone.SetActive(false);
 			    shoootButton.SetActive(false);
 	}
 
@@ -185,16 +185,15 @@ public class AR_Button_State : MonoBehaviour
         // togglNum.
         toggleTutState();
         Debug.Log("toggletrue " + trueTog);
+			if (Input.GetKeyDown(KeyCode.Escape))
+				{
+                Application.LoadLevel ("be2");
+			}
          // Choosing the same state again does not re-run its case. For example, a second tap on
          // the same share button sends nothing.
          if (currentUIState == interactionU)
             return;        
           currentUIState = interactionU;
-
-			if (Input.GetKeyDown(KeyCode.Escape))
-				{
-                Application.LoadLevel ("be2");
-			}
 
 
 		// Everything is hidden first, so each case below only turns on what it shows.

@@ -77,7 +77,7 @@ public class Ar_Cam_UI : MonoBehaviour
 
 	void forceUPdate(int fnum)
 	{
-		switch( currentTNum )
+		switch( fnum )
 		{					
 		case 0: 
 			Debug.Log("UPDATE Canva4 STATE OFF");

@@ -95,7 +95,7 @@ public class CameraOrbit : MonoBehaviour
 				switch( axisR )
 				{					
 					case 0: 
-			transform.RotateAround(point, new Vector3(0, 0, 0), move* Time.deltaTime*speedMod);
+			transform.RotateAround(point, new Vector3(0, 1, 0), move* Time.deltaTime*speedMod);
 					break;
 					case 1: 
 							targetll.transform.Rotate(Vector3.up, move* Time.deltaTime, Space.World); 

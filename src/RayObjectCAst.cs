@@ -44,7 +44,7 @@ public class RayObjectCAst : MonoBehaviour {
 		RaycastHit hit;
 		
 		if (Physics.Raycast(this.transform.position, -Vector3.up, out hit)) {
-			Debug.DrawLine (this.transform.position, -Vector3.up);
+			Debug.DrawLine (this.transform.position, hit.point);
 		}
 	}
 }

@@ -386,6 +386,7 @@ public class SpaceTimeBubble : MonoBehaviour {
 			loadBezierCurve(1);
 
 			Sync_HareCam.NextSceneOne(); //Scene now focuses on regular bird!
+			StartCoroutine("WayController");
 				break;
 
 			case 13:

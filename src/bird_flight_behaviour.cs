@@ -44,7 +44,7 @@ public class bird_flight_behaviour : MonoBehaviour
 
 			case 1:
 				targ2 = hare.transform;
-				this.transform.LookAt(targ);
+				this.transform.LookAt(targ2);
 				break;
 
 			case 2:

@@ -53,7 +53,7 @@ public class camera_orientation : MonoBehaviour {
 		if (pauseStatus) {
 			// pausing the app, save data if needed
 			launch = false;
-			portrait = true;
+			portrait = false;
 			UI_Select.UI_set (70);
 			androidButtons.camOrient("portrait");
 				

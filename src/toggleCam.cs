@@ -5,7 +5,7 @@ public class toggleCam : MonoBehaviour {
 public int state = 0;
 
     /// <summary>
-    /// Built with new instead of AddComponent, so the instance is not attached to any GameObject.
+    /// Added to a GameObject of its own, as a script made with new has no native object.
     /// </summary>
     private static toggleCam instance = null;
     public static toggleCam SharedInstance
@@ -14,7 +14,7 @@ public int state = 0;
         {
             if (instance == null)
             {
-                instance = new toggleCam();
+                instance = new GameObject("toggleCam").AddComponent<toggleCam>();
              
             }
 

@@ -27,6 +27,12 @@ public class MotionTests : Game {
 		Input.PressKey(KeyCode.Space);
 		Engine.Frame(0.1f);
 		Near(V(1, 0, 0), orbit.transform.forward);
+
+		// axisR 0 orbits the camera about the point: 45 degrees in all.
+		CameraOrbit.axisR = 0;
+		CameraOrbit.move = 10;
+		Run(2, 0.1f);
+		Near(V(10 - 7.0711f, 0, 7.0711f), orbit.transform.position);
 	}
 
 	[Fact]
@@ -59,6 +65,7 @@ public class MotionTests : Game {
 		bird.hare.transform.position = V(10, 0, 0);
 		bird.hare2 = Object("Hare2");
 		bird.hare2.transform.position = V(0, 0, -10);
+		changeSceneManager.sceneInt = 1;
 		Engine.Frame(0.1f);
 		Near(V(1, 0, 0), bird.transform.forward);
 		Assert.Equal(1, bird_flight_behaviour.pitchType);
@@ -196,6 +203,7 @@ public class MotionTests : Game {
 		Assert.Equal(1, finger.FindDifference(2, 2));
 		Assert.Equal(-1, finger.FindDifference(1, 2));
 		Assert.Same(toggleCam.SharedInstance, toggleCam.SharedInstance);
+		Assert.NotNull(toggleCam.SharedInstance.gameObject);
 
 		GameObject buoy = Object("5");
 		buoy.transform.position = V(1, 2, 3);

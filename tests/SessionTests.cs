@@ -107,6 +107,12 @@ public class SessionTests : Game {
 		AssertStopped(session);
 		Assert.Equal(70, UI_Select.monoORSter);
 		Assert.Equal(ScreenOrientation.Portrait, Screen.orientation);
+		// After a resume, the next launch holds.
+		Engine.Pause(false);
+		UI_Select.buttonInitate = true;
+		Run(0.2f, 0.1f);
+		Assert.True(camera_orientation.launch);
+		Assert.Equal(2, session.oStatCheck);
 	}
 
 	[Fact]

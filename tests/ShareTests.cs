@@ -62,6 +62,10 @@ public class ShareTests : Game {
 		buttons.UI_Button_State(30);
 		Engine.Frame(0.1f);
 		Assert.Equal(1, Chocolapps_instagram.posts);
+		// Back works on a frame where the state did not change.
+		Input.PressKey(KeyCode.Escape);
+		Engine.Frame(0.1f);
+		Assert.Equal("be2", Application.requestedLevel);
 		AR_Button_State.UI_Button_State_ImageSharing();
 		Assert.Equal(60, AR_Button_State.interactionU);
 	}

@@ -54,7 +54,11 @@ public class StoryTests : Game {
 		Assert.Equal(1, SpaceTimeBubble.catcall);
 		Assert.Equal(1, changeSceneManager.sceneInt);
 		Assert.Equal(1, SpaceTimeBubble.RouteB);
-		Run(9);
+		// The stepping loop starts again on route 1.
+		Run(1);
+		Assert.True(SpaceTimeBubble.ccount > 0);
+		Near(V(SpaceTimeBubble.ccount, 0, 0), camroot.transform.position);
+		Run(8);
 		Assert.Equal(49, UI_Select.monoORSter);
 		Run(7);
 		Assert.Equal(60, UI_Select.monoORSter);
