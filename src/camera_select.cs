@@ -20,9 +20,9 @@ public class camera_select : MonoBehaviour {
 	/// <summary>
 	/// Resetting playing lets Update apply the chosen view once more on the next launched frame.
 	/// </summary>
-	public void ui_listener(bool num) //Called within Overlay UI button ScriptableCommand that commands the Camera to switch views
+	public void ui_listener(bool binocular) //Called within Overlay UI button ScriptableCommand that commands the Camera to switch views
 	{
-		pdual = num;
+		pdual = binocular;
 		playing = false;
 	}
 
