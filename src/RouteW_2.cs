@@ -24,8 +24,6 @@ public class RouteW_2 : MonoBehaviour
 	{
 		
 		float t= Time.time;
-		// Computed but not used for movement.
-		float directIndx = Quaternion.Angle(TBird_Transform.bird_inf_rot,transform.rotation); // direction index.
 
 		
 

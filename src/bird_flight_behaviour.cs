@@ -57,15 +57,12 @@ public class bird_flight_behaviour : MonoBehaviour
 		}
 
 		currentbird_path = TBird_Transform.bird_inf_rot;
-		float randomRotation_Variance = Random.Range(-0.5f, 0.5f);
 
 		// These locals hide the public left and right fields, so inspector values are not used
 		// here.
 		float right = currentbird_path.y + 5.5f;
 		float left = currentbird_path.y - 5.5f;
 		bool straight_ahead = true;
-		float rotY = 25.5f;
-		float rotY_prev = 0;
 
 		time_bubble = time_bubble + 1;
 
@@ -101,7 +98,6 @@ public class bird_flight_behaviour : MonoBehaviour
 		// pitchType.
 		if (prevbird_path.y < right && prevbird_path.y > left)
 		{
-			rotY_prev = 0;
 			pitchType = 1;
 			straight_ahead = true;
 		}

@@ -52,6 +52,5 @@ public class followWayp : MonoBehaviour {
 		// The 4 * deltaTime factor turns about a quarter of the way toward the heading each frame
 		// at 60 fps.
 		transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(direction), 4 * Time.deltaTime);
-		float RotationW = Quaternion.Angle (TBird_Transform.bird_inf_rot, transform.rotation);
 	}
 }

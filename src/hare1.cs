@@ -90,7 +90,6 @@ public class hare1 : MonoBehaviour {
 			stepMemory = ccount;
 		}
 		Debug.Log("Step" + ccount);
-		float RotationW = Quaternion.Angle (TBird_Transform.bird_inf_rot, transform.rotation);
 		transform.position = bezierCurveManager.GetPositionAtTime(ccount + TimeAhead);
 	}
 }

@@ -23,7 +23,6 @@ public class hare2 : MonoBehaviour {
    		if(H2delay > 0.0f)
 		{
 		    float T = Time.time * H2delay;
-		    float delta = Quaternion.Angle(TBird_Transform.bird_inf_rot, transform.rotation);
 		    // Samples the curve TimeAhead units later, so the position leads the scaled clock.
 		    transform.position = bezierCurveManager2.GetPositionAtTime(T+TimeAhead);
 		}

@@ -14,8 +14,6 @@ public class mileStone : MonoBehaviour {
 	public static int MileS_Progress (int scene,int currentStage, float speed){
 
 	float baseSpd = 9.0f;
-	float shortSpd = 2.0f;
-	float myF = 1.0f;
 	float reducedSpd = 0.5f;
 
 	//reset
